@@ -3,7 +3,6 @@ using UnityEngine.EventSystems;
 
 public partial class PanelScript : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHandler, IPointerUpHandler, IPointerDownHandler
 {
-    private Vector3 fixPos;
     /// <summary>
     /// Moves to fixPos, which must already hold the saved start position.
     /// </summary>

@@ -4,9 +4,6 @@ using UnityEngine.UI;
 
 public partial class PanelScript : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHandler, IPointerDownHandler, IPointerUpHandler
 {
-    public Sprite img;
-    public Sprite originalImg;
-    private int temp;  
 
     /// <summary>
     /// Repaints the drag preview from scratch on every call. temp is read as the anchor cell on the

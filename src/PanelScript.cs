@@ -7,7 +7,6 @@ public partial class PanelScript : MonoBehaviour, IBeginDragHandler, IDragHandle
     public GameObject addPanel;
     public RectTransform[] uiRect2;
     public Slot[] slots;
-    public Sprite img;
     public Sprite originalImg;
 
     Vector3 fixPos;
@@ -33,5 +32,26 @@ public partial class PanelScript : MonoBehaviour, IBeginDragHandler, IDragHandle
 
     public void OnBeginDrag(PointerEventData eventData)
     {
+    }
+
+    // Unity calls OnPointerUp on every release and OnEndDrag only after a drag, so the drop is
+    // handled on release.
+    public void OnEndDrag(PointerEventData eventData)
+    {
+    }
+
+    public void OnPointerDown(PointerEventData eventData)
+    {
+        // The tray position is kept for GoToIntialPosition, which also takes back this enlargement.
+        fixPos = transform.position;
+        transform.localScale = new Vector3(transform.localScale.x + .5f, transform.localScale.y + .5f, transform.localScale.z);
+        // Off the board until OnDrag finds a cell, so a release without a drag sends it back.
+        temp = 100;
+    }
+
+    public void OnPointerUp(PointerEventData eventData)
+    {
+        ShapeFill();
+        cs.GameOver();
     }
 }
