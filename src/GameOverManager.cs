@@ -47,9 +47,9 @@ public class GameOverManager : MonoBehaviour
             GoogleMobileAdsDemoScript.Instance.ShowInterstitial();
             sc = FindObjectOfType<ScoreScript>();
             int x = GameBoard.Instance.score;
-            // Convert.ToInt16 throws if the text is not a number or is outside -32768 to 32767,
-            // which sends control to the catch branch, where the same call can throw again.
-            int y = System.Convert.ToInt16(highScore.text);
+            // Convert.ToInt32 throws if the text is not a number, which sends control to the
+            // catch branch, where the same call can throw again.
+            int y = System.Convert.ToInt32(highScore.text);
             scoreText.text = x.ToString();
 
             // A tie with the shown high score also counts as a new best and shows newImage.
@@ -78,7 +78,7 @@ public class GameOverManager : MonoBehaviour
           
             sc = FindObjectOfType<ScoreScript>();
             int x = GameBoard.Instance.score;
-            int y = System.Convert.ToInt16(highScore.text);
+            int y = System.Convert.ToInt32(highScore.text);
             scoreText.text = x.ToString();
 
             if (x >= y)

@@ -137,9 +137,9 @@ public partial class PanelScript : MonoBehaviour, IBeginDragHandler, IDragHandle
 
         else if (transform.name == "Shape6") // 4 blocks horizontal
         {
-            // The allowed anchors keep temp + 3 within the board. For anchors 0–5, +3 reaches at
-            // most 8.
-            if (temp >= 0 && temp <= 5 || temp >= 7 && temp <= 12 || temp >= 16 && temp <= 20 ||
+            // The allowed anchors are columns 0–4, so temp + 3 stays in the anchor's row. For
+            // anchor 4, +3 reaches 7.
+            if (temp >= 0 && temp <= 4 || temp >= 8 && temp <= 12 || temp >= 16 && temp <= 20 ||
                 temp >= 24 && temp <= 28 || temp >= 32 && temp <= 36 || temp >= 40 && temp <= 44 ||
                 temp >= 48 && temp <= 52 || temp >= 56 && temp <= 60)
             {

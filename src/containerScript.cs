@@ -477,10 +477,10 @@ public class containerScript : MonoBehaviour {
     public void Container1FillingPossibility() {
         int objectNum = 0; // Bu scriptin her olduğu obje için field içerisinde kaçıncı olacağı
         bool isPlaceAvailable = false; // Block sığar mı sığmaz mı
-        if (container1ShapeName == "Shape1") { // Field 1x1
+        if (container1ShapeName == "Shape1") { // Field 1x2
             for (int i = 0; i < 8; i++) {
                 for (int j = 0; j < 7; j++) {
-                    if (GameBoard.Instance.isGridHasItem[objectNum] == false && GameBoard.Instance.isGridHasItem[objectNum] == false) {
+                    if (GameBoard.Instance.isGridHasItem[objectNum] == false && GameBoard.Instance.isGridHasItem[objectNum+1] == false) {
                         isPlaceAvailable = true;
                     }
                     objectNum += 1;
@@ -800,10 +800,10 @@ public class containerScript : MonoBehaviour {
     public void Container2FillingPossibility() {
         int objectNum = 0; // Bu scriptin her olduğu obje için field içerisinde kaçıncı olacağı
         bool isPlaceAvailable = false; // Block sığar mı sığmaz mı
-        if (container2ShapeName == "Shape1") { // Field 1x1
+        if (container2ShapeName == "Shape1") { // Field 1x2
             for (int i = 0; i < 8; i++) {
                 for (int j = 0; j < 7; j++) {
-                    if (GameBoard.Instance.isGridHasItem[objectNum] == false && GameBoard.Instance.isGridHasItem[objectNum] == false) {
+                    if (GameBoard.Instance.isGridHasItem[objectNum] == false && GameBoard.Instance.isGridHasItem[objectNum+1] == false) {
                         isPlaceAvailable = true;
                     }
                     objectNum += 1;
@@ -1098,10 +1098,10 @@ public class containerScript : MonoBehaviour {
     public void Container3FillingPossibility() {
         int objectNum = 0; // Bu scriptin her olduğu obje için field içerisinde kaçıncı olacağı
         bool isPlaceAvailable = false; // Block sığar mı sığmaz mı
-        if (container3ShapeName == "Shape1") { // Field 1x1
+        if (container3ShapeName == "Shape1") { // Field 1x2
             for (int i = 0; i < 8; i++) {
                 for (int j = 0; j < 7; j++) {
-                    if (GameBoard.Instance.isGridHasItem[objectNum] == false && GameBoard.Instance.isGridHasItem[objectNum] == false) {
+                    if (GameBoard.Instance.isGridHasItem[objectNum] == false && GameBoard.Instance.isGridHasItem[objectNum+1] == false) {
                         isPlaceAvailable = true;
                     }
                     objectNum += 1;

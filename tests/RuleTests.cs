@@ -5,6 +5,8 @@ using Xunit;
 /// <summary>The rules the jobs rest on: where a piece may go, what a drop clears, when the game ends.</summary>
 public class RuleTests : Play
 {
+    static GameOverManager Screen => GameOverPanel.GetComponent<GameOverManager>();
+
     [Fact]
     public void APieceThatCannotBePlacedGoesBackToItsTrayAtItsOldSize()
     {
@@ -48,5 +50,37 @@ public class RuleTests : Play
         Assert.Equal(3, Board.score);
         Assert.Equal(1, Board.slot[9].transform.childCount);
         Assert.Same(taken, Board.slot[9].transform.GetChild(0));
+    }
+
+    [Fact]
+    public void TwoCellPiecesNeedTwoFreeCellsSideBySideToKeepTheGameGoing()
+    {
+        Start(new[] { 1, 1, 1 });
+        OccupyAllBut(35, 37, 42, 43, 44, 50);
+        Place(1, 42);
+        Assert.True(GameOverPanel.activeSelf);
+    }
+
+    [Fact]
+    public void FourInARowPreviewsOnlyWhereItCanBeDropped()
+    {
+        Start(new[] { 6 });
+        Do("drag 1 5");
+        Assert.DoesNotContain(Enumerable.Range(0, 64), Previewed);
+        Do("drag 1 8");
+        Assert.Equal(new[] { 8, 9, 10, 11 }, Enumerable.Range(0, 64).Where(Previewed));
+        Do("drop");
+        Assert.Equal(4, Board.score);
+    }
+
+    [Fact]
+    public void GameOverScreenShowsABestAbove32767()
+    {
+        Boot(Squares);
+        PlayerPrefs.SetString("HighScore", "40000");
+        Do("start");
+        EndGame();
+        Assert.Equal("9", Screen.scoreText.text);
+        Assert.Equal("40000", Screen.bestScore.text);
     }
 }
