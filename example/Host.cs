@@ -20,6 +20,7 @@ public static class Host
     public static void Boot(int? seed, string prefsFile)
     {
         Engine.Reset(prefsFile);
+        Screen.width = 1080;
         if (seed.HasValue)
             UnityEngine.Random.InitState(seed.Value);
         held = null;

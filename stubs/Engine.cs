@@ -296,7 +296,7 @@ namespace UnityEngine
             set => localPosition = parent is null ? value : Divide(value - parent.position, parent.lossyScale);
         }
 
-        public Vector3 lossyScale => parent is null ? localScale : Vector3.Scale(parent.lossyScale, localScale);
+        internal Vector3 lossyScale => parent is null ? localScale : Vector3.Scale(parent.lossyScale, localScale);
 
         public Transform GetChild(int index) => children[index];
 

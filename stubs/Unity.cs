@@ -24,7 +24,6 @@ namespace UnityEngine
         public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
         public static Vector3 operator -(Vector3 a, Vector3 b) => new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
         public static Vector3 Scale(Vector3 a, Vector3 b) => new Vector3(a.x * b.x, a.y * b.y, a.z * b.z);
-        public override string ToString() => $"({x}, {y}, {z})";
     }
 
     public static class Random
@@ -49,7 +48,7 @@ namespace UnityEngine
     /// <summary>The host sets the screen's size; the scripts set its orientation.</summary>
     public static class Screen
     {
-        public static int width { get; set; } = 1080;
+        public static int width { get; set; }
         public static ScreenOrientation orientation { get; set; }
     }
 

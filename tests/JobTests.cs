@@ -174,14 +174,6 @@ public class JobTests : Play
         Assert.Equal("9", Screen.scoreText.text);
         Assert.Equal("9", Screen.bestScore.text);
         Assert.True(Screen.newImage.activeSelf);
-
-        Boot(Squares);
-        PlayerPrefs.SetString("HighScore", "50");
-        Do("start");
-        EndGame();
-        Assert.Equal("9", Screen.scoreText.text);
-        Assert.Equal("50", Screen.bestScore.text);
-        Assert.False(Screen.newImage.activeSelf);
     }
 
     [Fact]

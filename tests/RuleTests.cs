@@ -74,7 +74,7 @@ public class RuleTests : Play
     }
 
     [Fact]
-    public void GameOverScreenShowsABestAbove32767()
+    public void GameOverScreenShowsAHigherBestAbove32767WithoutTheNewBadge()
     {
         Boot(Squares);
         PlayerPrefs.SetString("HighScore", "40000");
@@ -82,5 +82,6 @@ public class RuleTests : Play
         EndGame();
         Assert.Equal("9", Screen.scoreText.text);
         Assert.Equal("40000", Screen.bestScore.text);
+        Assert.False(Screen.newImage.activeSelf);
     }
 }
