@@ -35,8 +35,9 @@ public class GameOverManager : MonoBehaviour
     /// </summary>
     void OnEnable()
     {
-        // The catch branch repeats the same steps without the interstitial call, so an exception
-        // from the ad code still leaves the score shown and isGameOver set.
+        // The catch branch repeats the same steps without the interstitial call, and without the
+        // sound once isGameOver shows it has played, so an exception from the ad code still
+        // leaves the score shown and isGameOver set.
         try
         {
             if (GameBoard.Instance.isMute == false)
@@ -70,7 +71,7 @@ public class GameOverManager : MonoBehaviour
         }
         catch
         {
-            if (GameBoard.Instance.isMute == false)
+            if (GameBoard.Instance.isMute == false && GameBoard.Instance.isGameOver == false)
             {
                 SoundScript.Instance.GameOverSoundPlay();
             }
@@ -160,11 +161,10 @@ public class GameOverManager : MonoBehaviour
             {
                 GameBoard.Instance.isGridHasItem[i] = false;
                 // Destroy is deferred to the end of the frame, so childCount stays the same during
-                // this loop and GetChild(0) is the same object each pass; not every child is
-                // destroyed by it.
+                // this loop and GetChild(j) reaches every child once.
                 for (int j = 0; j < GameBoard.Instance.slot[i].transform.childCount; j++)
                 {
-                    Destroy(GameBoard.Instance.slot[i].transform.GetChild(0).gameObject);
+                    Destroy(GameBoard.Instance.slot[i].transform.GetChild(j).gameObject);
                     
                 }
             }
@@ -234,7 +234,7 @@ public class GameOverManager : MonoBehaviour
                 GameBoard.Instance.isGridHasItem[i] = false;
                 for (int j = 0; j < GameBoard.Instance.slot[i].transform.childCount; j++)
                 {
-                    Destroy(GameBoard.Instance.slot[i].transform.GetChild(0).gameObject);
+                    Destroy(GameBoard.Instance.slot[i].transform.GetChild(j).gameObject);
                 }
             }
             if (GameBoard.Instance.container1.transform.childCount > 0)

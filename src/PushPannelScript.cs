@@ -121,7 +121,7 @@ public class PushPannelScript : MonoBehaviour
         {
             GameBoard.Instance.isGridHasItem[loop] = false;
             for (int childToDelete = 0; childToDelete < GameBoard.Instance.slot[loop].transform.childCount; childToDelete++)
-            { Destroy(GameBoard.Instance.slot[loop].transform.GetChild(0).gameObject); }
+            { Destroy(GameBoard.Instance.slot[loop].transform.GetChild(childToDelete).gameObject); }
         }
 
 

@@ -69,7 +69,7 @@ public class containerScript : MonoBehaviour {
                 // i picks the tray: 0 fills Container1, 1 fills Container2 and 2 fills Container3,
                 // so each tray gets exactly one shape per refill.
                 for (int i = 0; i < 3; i++) {
-                    int random = Random.Range (1, 18);
+                    int random = Random.Range (1, 22);
                     if (random == 1) {
                         var prefab = GameBoard.Instance.shapes[0];
                         GameObject newShape = Instantiate (prefab) as GameObject;

@@ -190,6 +190,8 @@ public class JobTests : Play
         Assert.Equal("0", Score.score.text);
         Assert.Equal(0, Board.score);
         Assert.False(GameOverPanel.activeSelf);
+        Engine.Run(0.1f);
+        Assert.Equal(0, Board.slot[0].transform.childCount);
         Engine.Run(1);
         Assert.True(old == null);
         Assert.Equal(0, Board.slot[0].transform.childCount);
@@ -254,6 +256,8 @@ public class JobTests : Play
         Assert.StartsWith("Burst", Board.slot[0].transform.GetChild(Board.slot[0].transform.childCount - 1).name);
         Assert.DoesNotContain(true, Board.isGridHasItem);
         Assert.False(Board.PushPanel.activeSelf);
+        Engine.Run(0.1f);
+        Assert.Equal(0, Board.slot[0].transform.childCount);
         Engine.Run(1);
         Assert.True(old == null);
         Assert.Equal(0, Board.slot[0].transform.childCount);

@@ -36,7 +36,7 @@ public abstract class Play : IDisposable
         for (int seed = 0; ; seed++)
         {
             UnityEngine.Random.InitState(seed);
-            if (shapes.All(s => UnityEngine.Random.Range(1, 18) == s))
+            if (shapes.All(s => UnityEngine.Random.Range(1, 22) == s))
                 return seed;
         }
     }
