@@ -184,18 +184,11 @@ public class JobTests : Play
         var old = Tray(2).GetChild(0).gameObject;
         Act("again");
         Assert.Equal(2, Heard("ad interstitial loaded"));
-        Assert.StartsWith("Burst", Board.slot[0].transform.GetChild(Board.slot[0].transform.childCount - 1).name);
         Assert.Equal(1, Heard("sound crash"));
-        Assert.DoesNotContain(true, Board.isGridHasItem);
         Assert.Equal("0", Score.score.text);
         Assert.Equal(0, Board.score);
         Assert.False(GameOverPanel.activeSelf);
-        Engine.Run(0.1f);
-        Assert.Equal(0, Board.slot[0].transform.childCount);
-        Engine.Run(1);
-        Assert.True(old == null);
-        Assert.Equal(0, Board.slot[0].transform.childCount);
-        Assert.Equal(1, Tray(2).childCount);
+        AssertBoardClearedAndTraysRefilled(old);
     }
 
     [Fact]
@@ -253,15 +246,8 @@ public class JobTests : Play
         Do("pause");
         Act("retry");
         Assert.Equal(1, Heard("sound crash"));
-        Assert.StartsWith("Burst", Board.slot[0].transform.GetChild(Board.slot[0].transform.childCount - 1).name);
-        Assert.DoesNotContain(true, Board.isGridHasItem);
         Assert.False(Board.PushPanel.activeSelf);
-        Engine.Run(0.1f);
-        Assert.Equal(0, Board.slot[0].transform.childCount);
-        Engine.Run(1);
-        Assert.True(old == null);
-        Assert.Equal(0, Board.slot[0].transform.childCount);
-        Assert.Equal(1, Tray(2).childCount);
+        AssertBoardClearedAndTraysRefilled(old);
     }
 
     [Fact]

@@ -83,6 +83,22 @@ public abstract class Play : IDisposable
         Place(1, 0);
     }
 
+    /// <summary>
+    /// After play again or retry: a burst in the taken cell 0, the board empty, the slot's children
+    /// gone at the end of the frame, the old tray piece destroyed and the trays refilled.
+    /// </summary>
+    protected static void AssertBoardClearedAndTraysRefilled(GameObject old)
+    {
+        Assert.StartsWith("Burst", Board.slot[0].transform.GetChild(Board.slot[0].transform.childCount - 1).name);
+        Assert.DoesNotContain(true, Board.isGridHasItem);
+        Engine.Run(0.1f);
+        Assert.Equal(0, Board.slot[0].transform.childCount);
+        Engine.Run(1);
+        Assert.True(old == null);
+        Assert.Equal(0, Board.slot[0].transform.childCount);
+        Assert.Equal(1, Tray(2).childCount);
+    }
+
     public void Dispose()
     {
         Assert.Empty(Engine.Errors);
