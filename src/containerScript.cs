@@ -60,7 +60,7 @@ public class containerScript : MonoBehaviour {
         while (true) {
             // A tray counts as empty when its transform has no children, so pieces are tracked
             // here only through this parenting.
-            if (GameObject.Find ("Container1").transform.transform.childCount == 0 && GameObject.Find ("Container2").transform.transform.childCount == 0 && GameObject.Find ("Container3").transform.transform.childCount == 0) {
+            if (GameObject.Find ("Container1").transform.childCount == 0 && GameObject.Find ("Container2").transform.childCount == 0 && GameObject.Find ("Container3").transform.childCount == 0) {
                 // The emptiness test is not repeated after this pause. Whatever happens to the
                 // trays during these 0.2 seconds, three new shapes are still spawned.
                 yield return new WaitForSeconds (0.2f);
@@ -72,7 +72,7 @@ public class containerScript : MonoBehaviour {
                     int random = Random.Range (1, 22);
                     if (random == 1) {
                         var prefab = GameBoard.Instance.shapes[0];
-                        GameObject newShape = Instantiate (prefab) as GameObject;
+                        GameObject newShape = Instantiate (prefab);
                         if (i == 0) {
                             // SetParent keeps the world position by default, so the local position
                             // is reset afterwards to put the piece at the tray's origin.
@@ -99,7 +99,7 @@ public class containerScript : MonoBehaviour {
                         // instance Shape n. For example, random 5 instantiates shapes[4] as
                         // "Shape5".
                         var prefab = GameBoard.Instance.shapes[1];
-                        GameObject newShape = Instantiate (prefab) as GameObject;
+                        GameObject newShape = Instantiate (prefab);
                         if (i == 0) {
                             newShape.transform.SetParent (GameObject.Find ("Container1").transform);
                             newShape.transform.localPosition = Vector3.zero;
@@ -116,7 +116,7 @@ public class containerScript : MonoBehaviour {
                         newShape.transform.localScale = Vector3.one;
                     } else if (random == 3) {
                         var prefab = GameBoard.Instance.shapes[2];
-                        GameObject newShape = Instantiate (prefab) as GameObject;
+                        GameObject newShape = Instantiate (prefab);
                         if (i == 0) {
                             newShape.transform.SetParent (GameObject.Find ("Container1").transform);
                             newShape.transform.localPosition = Vector3.zero;
@@ -133,7 +133,7 @@ public class containerScript : MonoBehaviour {
                         newShape.transform.localScale = Vector3.one;
                     } else if (random == 4) {
                         var prefab = GameBoard.Instance.shapes[3];
-                        GameObject newShape = Instantiate (prefab) as GameObject;
+                        GameObject newShape = Instantiate (prefab);
                         if (i == 0) {
                             newShape.transform.SetParent (GameObject.Find ("Container1").transform);
                             newShape.transform.localPosition = Vector3.zero;
@@ -150,7 +150,7 @@ public class containerScript : MonoBehaviour {
                         newShape.transform.localScale = Vector3.one;
                     } else if (random == 5) {
                         var prefab = GameBoard.Instance.shapes[4];
-                        GameObject newShape = Instantiate (prefab) as GameObject;
+                        GameObject newShape = Instantiate (prefab);
                         if (i == 0) {
                             newShape.transform.SetParent (GameObject.Find ("Container1").transform);
                             newShape.transform.localPosition = Vector3.zero;
@@ -167,7 +167,7 @@ public class containerScript : MonoBehaviour {
                         newShape.transform.localScale = Vector3.one;
                     } else if (random == 6) {
                         var prefab = GameBoard.Instance.shapes[5];
-                        GameObject newShape = Instantiate (prefab) as GameObject;
+                        GameObject newShape = Instantiate (prefab);
                         if (i == 0) {
                             newShape.transform.SetParent (GameObject.Find ("Container1").transform);
                             newShape.transform.localPosition = Vector3.zero;
@@ -184,7 +184,7 @@ public class containerScript : MonoBehaviour {
                         newShape.transform.localScale = Vector3.one;
                     } else if (random == 7) {
                         var prefab = GameBoard.Instance.shapes[6];
-                        GameObject newShape = Instantiate (prefab) as GameObject;
+                        GameObject newShape = Instantiate (prefab);
                         if (i == 0) {
                             newShape.transform.SetParent (GameObject.Find ("Container1").transform);
                             newShape.transform.localPosition = Vector3.zero;
@@ -201,7 +201,7 @@ public class containerScript : MonoBehaviour {
                         newShape.transform.localScale = Vector3.one;
                     } else if (random == 8) {
                         var prefab = GameBoard.Instance.shapes[7];
-                        GameObject newShape = Instantiate (prefab) as GameObject;
+                        GameObject newShape = Instantiate (prefab);
                         if (i == 0) {
                             newShape.transform.SetParent (GameObject.Find ("Container1").transform);
                             newShape.transform.localPosition = Vector3.zero;
@@ -218,7 +218,7 @@ public class containerScript : MonoBehaviour {
                         newShape.transform.localScale = Vector3.one;
                     } else if (random == 9) {
                         var prefab = GameBoard.Instance.shapes[8];
-                        GameObject newShape = Instantiate (prefab) as GameObject;
+                        GameObject newShape = Instantiate (prefab);
                         if (i == 0) {
                             newShape.transform.SetParent (GameObject.Find ("Container1").transform);
                             newShape.transform.localPosition = Vector3.zero;
@@ -235,7 +235,7 @@ public class containerScript : MonoBehaviour {
                         newShape.transform.localScale = Vector3.one;
                     } else if (random == 10) {
                         var prefab = GameBoard.Instance.shapes[9];
-                        GameObject newShape = Instantiate (prefab) as GameObject;
+                        GameObject newShape = Instantiate (prefab);
                         if (i == 0) {
                             newShape.transform.SetParent (GameObject.Find ("Container1").transform);
                             newShape.transform.localPosition = Vector3.zero;
@@ -252,7 +252,7 @@ public class containerScript : MonoBehaviour {
                         newShape.transform.localScale = Vector3.one;
                     } else if (random == 11) {
                         var prefab = GameBoard.Instance.shapes[10];
-                        GameObject newShape = Instantiate (prefab) as GameObject;
+                        GameObject newShape = Instantiate (prefab);
                         if (i == 0) {
                             newShape.transform.SetParent (GameObject.Find ("Container1").transform);
                             newShape.transform.localPosition = Vector3.zero;
@@ -269,7 +269,7 @@ public class containerScript : MonoBehaviour {
                         newShape.transform.localScale = Vector3.one;
                     } else if (random == 12) {
                         var prefab = GameBoard.Instance.shapes[11];
-                        GameObject newShape = Instantiate (prefab) as GameObject;
+                        GameObject newShape = Instantiate (prefab);
                         if (i == 0) {
                             newShape.transform.SetParent (GameObject.Find ("Container1").transform);
                             newShape.transform.localPosition = Vector3.zero;
@@ -286,7 +286,7 @@ public class containerScript : MonoBehaviour {
                         newShape.transform.localScale = Vector3.one;
                     } else if (random == 13) {
                         var prefab = GameBoard.Instance.shapes[13];
-                        GameObject newShape = Instantiate (prefab) as GameObject;
+                        GameObject newShape = Instantiate (prefab);
                         if (i == 0) {
                             newShape.transform.SetParent (GameObject.Find ("Container1").transform);
                             newShape.transform.localPosition = Vector3.zero;
@@ -305,7 +305,7 @@ public class containerScript : MonoBehaviour {
                         // shapes[13] is named Shape14 so that it matches the Shape14 footprint
                         // branch in the fit checks.
                         var prefab = GameBoard.Instance.shapes[13];
-                        GameObject newShape = Instantiate (prefab) as GameObject;
+                        GameObject newShape = Instantiate (prefab);
                         if (i == 0) {
                             newShape.transform.SetParent (GameObject.Find ("Container1").transform);
                             newShape.transform.localPosition = Vector3.zero;
@@ -322,7 +322,7 @@ public class containerScript : MonoBehaviour {
                         newShape.transform.localScale = Vector3.one;
                     }  else if (random == 15) {
                         var prefab = GameBoard.Instance.shapes[14];
-                        GameObject newShape = Instantiate (prefab) as GameObject;
+                        GameObject newShape = Instantiate (prefab);
                         if (i == 0) {
                             newShape.transform.SetParent (GameObject.Find ("Container1").transform);
                             newShape.transform.localPosition = Vector3.zero;
@@ -339,7 +339,7 @@ public class containerScript : MonoBehaviour {
                         newShape.transform.localScale = Vector3.one;
                     } else if (random == 16) {
                         var prefab = GameBoard.Instance.shapes[15];
-                        GameObject newShape = Instantiate (prefab) as GameObject;
+                        GameObject newShape = Instantiate (prefab);
                         if (i == 0) {
                             newShape.transform.SetParent (GameObject.Find ("Container1").transform);
                             newShape.transform.localPosition = Vector3.zero;
@@ -356,7 +356,7 @@ public class containerScript : MonoBehaviour {
                         newShape.transform.localScale = Vector3.one;
                     } else if (random == 17) {
                         var prefab = GameBoard.Instance.shapes[16];
-                        GameObject newShape = Instantiate (prefab) as GameObject;
+                        GameObject newShape = Instantiate (prefab);
                         if (i == 0) {
                             newShape.transform.SetParent (GameObject.Find ("Container1").transform);
                             newShape.transform.localPosition = Vector3.zero;
@@ -373,7 +373,7 @@ public class containerScript : MonoBehaviour {
                         newShape.transform.localScale = Vector3.one;
                     } else if (random == 18) {
                         var prefab = GameBoard.Instance.shapes[17];
-                        GameObject newShape = Instantiate (prefab) as GameObject;
+                        GameObject newShape = Instantiate (prefab);
                         if (i == 0) {
                             newShape.transform.SetParent (GameObject.Find ("Container1").transform);
                             newShape.transform.localPosition = Vector3.zero;
@@ -390,7 +390,7 @@ public class containerScript : MonoBehaviour {
                         newShape.transform.localScale = Vector3.one;
                     } else if (random == 19) {
                         var prefab = GameBoard.Instance.shapes[18];
-                        GameObject newShape = Instantiate (prefab) as GameObject;
+                        GameObject newShape = Instantiate (prefab);
                         if (i == 0) {
                             newShape.transform.SetParent (GameObject.Find ("Container1").transform);
                             newShape.transform.localPosition = Vector3.zero;
@@ -407,7 +407,7 @@ public class containerScript : MonoBehaviour {
                         newShape.transform.localScale = Vector3.one;
                     } else if (random == 20) {
                         var prefab = GameBoard.Instance.shapes[19];
-                        GameObject newShape = Instantiate (prefab) as GameObject;
+                        GameObject newShape = Instantiate (prefab);
                         if (i == 0) {
                             newShape.transform.SetParent (GameObject.Find ("Container1").transform);
                             newShape.transform.localPosition = Vector3.zero;
@@ -424,7 +424,7 @@ public class containerScript : MonoBehaviour {
                         newShape.transform.localScale = Vector3.one;
                     } else if (random == 21) {
                         var prefab = GameBoard.Instance.shapes[20];
-                        GameObject newShape = Instantiate (prefab) as GameObject;
+                        GameObject newShape = Instantiate (prefab);
                         if (i == 0) {
                             newShape.transform.SetParent (GameObject.Find ("Container1").transform);
                             newShape.transform.localPosition = Vector3.zero;
@@ -1395,7 +1395,7 @@ public class containerScript : MonoBehaviour {
         yield return new WaitForSeconds(0.5f);
         // All three trays hold a piece, and every one of them must be unplaceable before the game
         // ends.
-        if (GameObject.Find ("Container1").transform.transform.childCount > 0 && GameObject.Find ("Container2").transform.transform.childCount > 0 && GameObject.Find ("Container3").transform.transform.childCount > 0) {
+        if (GameObject.Find ("Container1").transform.childCount > 0 && GameObject.Find ("Container2").transform.childCount > 0 && GameObject.Find ("Container3").transform.childCount > 0) {
             Container1FillingPossibility();
             Container2FillingPossibility();
             Container3FillingPossibility();
@@ -1405,40 +1405,40 @@ public class containerScript : MonoBehaviour {
                 sc.UpdateHighScore(GameBoard.Instance.score);
                 gameOver.SetActive(true);
             }
-        } else if (GameObject.Find ("Container1").transform.transform.childCount > 0 && GameObject.Find ("Container2").transform.transform.childCount > 0) {
+        } else if (GameObject.Find ("Container1").transform.childCount > 0 && GameObject.Find ("Container2").transform.childCount > 0) {
             Container1FillingPossibility();
             Container2FillingPossibility();
             if (GameBoard.Instance.container1CanFix == false && GameBoard.Instance.container2CanFix == false) {
                 sc.UpdateHighScore(GameBoard.Instance.score);
                 gameOver.SetActive(true);
             }
-        } else if (GameObject.Find ("Container2").transform.transform.childCount > 0 && GameObject.Find ("Container3").transform.transform.childCount > 0) {
+        } else if (GameObject.Find ("Container2").transform.childCount > 0 && GameObject.Find ("Container3").transform.childCount > 0) {
             Container2FillingPossibility();
             Container3FillingPossibility();
             if (GameBoard.Instance.container2CanFix == false && GameBoard.Instance.container3CanFix == false) {
                 sc.UpdateHighScore(GameBoard.Instance.score);
                 gameOver.SetActive(true);
             }
-        } else if (GameObject.Find ("Container1").transform.transform.childCount > 0 && GameObject.Find ("Container3").transform.transform.childCount > 0) {
+        } else if (GameObject.Find ("Container1").transform.childCount > 0 && GameObject.Find ("Container3").transform.childCount > 0) {
             Container1FillingPossibility();
             Container3FillingPossibility();
             if (GameBoard.Instance.container1CanFix == false && GameBoard.Instance.container3CanFix == false) {
                sc.UpdateHighScore(GameBoard.Instance.score);
                 gameOver.SetActive(true);
             }
-        } else if (GameObject.Find ("Container1").transform.transform.childCount > 0) {
+        } else if (GameObject.Find ("Container1").transform.childCount > 0) {
             Container1FillingPossibility();
             if (GameBoard.Instance.container1CanFix == false) {
                 sc.UpdateHighScore(GameBoard.Instance.score);
                 gameOver.SetActive(true);
             }
-        } else if (GameObject.Find ("Container2").transform.transform.childCount > 0) {
+        } else if (GameObject.Find ("Container2").transform.childCount > 0) {
             Container2FillingPossibility();
             if (GameBoard.Instance.container2CanFix == false) {
                 sc.UpdateHighScore(GameBoard.Instance.score);
                 gameOver.SetActive(true);
             }
-        } else if (GameObject.Find ("Container3").transform.transform.childCount > 0) {
+        } else if (GameObject.Find ("Container3").transform.childCount > 0) {
             Container3FillingPossibility();
             if (GameBoard.Instance.container3CanFix == false) {
                 sc.UpdateHighScore(GameBoard.Instance.score);
