@@ -14,13 +14,13 @@ public partial class PanelScript : MonoBehaviour, IBeginDragHandler, IDragHandle
             if (transform.GetChild(0).transform.position.x >= uiRect2[i].transform.position.x - uiRect2[0].transform.position.x / 2.1 && transform.GetChild(0).transform.position.x < uiRect2[0].transform.position.x / 2.1 + uiRect2[i].transform.position.x
                 && transform.GetChild(0).transform.position.y >= uiRect2[i].transform.position.y - uiRect2[0].transform.position.x / 2.1 && transform.GetChild(0).transform.position.y < uiRect2[i].transform.position.y + uiRect2[0].transform.position.x / 2.1)
             {
-                temp = i;
+                anchor = i;
                 ShapeShadow();
                 return;
             }
         }
         // 100 is outside the 0–63 cell range, marking the piece as off the board.
-        temp = 100;
+        anchor = 100;
         ClearShadow();
         ShapeShadow();
     }

@@ -10,7 +10,7 @@ public partial class PanelScript : MonoBehaviour, IBeginDragHandler, IDragHandle
     public Sprite originalImg;
 
     Vector3 fixPos;
-    private int temp;
+    private int anchor;
 
     containerScript cs;
     ScoreScript sc;
@@ -46,7 +46,7 @@ public partial class PanelScript : MonoBehaviour, IBeginDragHandler, IDragHandle
         fixPos = transform.position;
         transform.localScale = new Vector3(transform.localScale.x + .5f, transform.localScale.y + .5f, transform.localScale.z);
         // Off the board until OnDrag finds a cell, so a release without a drag sends it back.
-        temp = 100;
+        anchor = 100;
     }
 
     public void OnPointerUp(PointerEventData eventData)
